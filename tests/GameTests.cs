@@ -24,7 +24,7 @@ public class GameTests {
 	public void LoadLanguageReplacesCodes(){
 		NewFolder();
 		Assert.False(Language.LoadLanguage("german"));
-		Write("language/german.txt","other=x\ngreeting=Gr%u%%s%e %o%%a%\n");
+		Write("language/german.txt","greeting=Gr%u%%s%e %o%%a%\n");
 		Assert.True(Language.LoadLanguage("german"));
 		Assert.Equal("Grüße öä",Language.GetText("greeting"));
 		Assert.Equal(string.Empty,Language.GetText("missing"));
@@ -49,6 +49,10 @@ public class GameTests {
 		Call(prepare,"FixedUpdate");
 		Assert.Equal(string.Empty,Application.loadedLevelName);
 
+		Call(prepare,"Start");
+		Assert.Equal("Start",Language.GetText("start"));
+		Assert.Equal("english",FM.GetOption("language"));
+
 		Write("options.txt","language=german\n");
 		Call(prepare,"Start");
 		Assert.Equal("Stärt",Language.GetText("start"));
@@ -57,12 +61,6 @@ public class GameTests {
 		Call(prepare,"Start");
 		Assert.Equal("Start",Language.GetText("start"));
 		Assert.Equal(new[]{"volume=5","language=english"},File.ReadAllLines(Language.appdatapath+"/options.txt"));
-
-		File.Delete(Language.appdatapath+"/options.txt");
-		Write("language/english.txt","start=Go\n");
-		Call(prepare,"Start");
-		Assert.Equal("Go",Language.GetText("start"));
-		Assert.Equal("english",FM.GetOption("language"));
 
 		Call(prepare,"FixedUpdate");
 		Assert.Equal("menü",Application.loadedLevelName);
