@@ -24,17 +24,17 @@ public class GameTests {
 	public void LoadLanguageReplacesCodes(){
 		NewFolder();
 		Assert.False(Language.LoadLanguage("german"));
-		Write("language/german.txt","greeting=Gr%u%%s%e %o%%a%\n");
+		Write("language/german.txt","greeting=Gr%u%%s%e %o%%a%=\n");
 		Assert.True(Language.LoadLanguage("german"));
-		Assert.Equal("Grüße öä",Language.GetText("greeting"));
+		Assert.Equal("Grüße öä=",Language.GetText("greeting"));
 		Assert.Equal(string.Empty,Language.GetText("missing"));
 	}
 
 	[Fact]
 	public void GetTextOfNamedFileKeepsCodes(){
 		NewFolder();
-		Write("language/german.txt","greeting=Gr%u%%s%e\n");
-		Assert.Equal("Gr%u%%s%e",Language.GetText("german","greeting"));
+		Write("language/german.txt","greeting=Gr%u%%s%e=\n");
+		Assert.Equal("Gr%u%%s%e=",Language.GetText("german","greeting"));
 		Assert.Equal(string.Empty,Language.GetText("french","greeting"));
 	}
 
