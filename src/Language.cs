@@ -18,7 +18,7 @@ public class Language : MonoBehaviour {
 		if (LoadedLanguage.Length>0) {
 			for (int i=0; i<LoadedLanguage.Length; i++) {
 				if(LoadedLanguage[i].Contains(LanguageDot+"=")){
-					return LoadedLanguage[i].Split(new char[]{char.Parse("=")},2)[1];
+					return LoadedLanguage[i].Split(new char[]{'='},2)[1];
 				}
 			}
 		}
@@ -35,7 +35,7 @@ public class Language : MonoBehaviour {
 			string[] allLines = File.ReadAllLines(patha);
 			for(int i=0;i<allLines.Length;i++){
 				if(allLines[i].Contains(LanguageDot+"=")){
-					return allLines[i].Split(new char[]{char.Parse("=")},2)[1];
+					return allLines[i].Split(new char[]{'='},2)[1];
 				}
 			}
 			return string.Empty;
